@@ -1,0 +1,108 @@
+using System;
+using System.Xml;
+using System.Net;
+using System.Diagnostics;
+using Shell32;
+using System.IO;
+
+namespace objComm
+{
+    public class clComm
+    {
+        // Change this for testing or other versions of the program
+        private static string sURLToXMLFile = "http://updates.example/BELVIREL/DL/BELVIREL.xml";
+        // The source of the URL for the newest build to download
+        private static string sURLToBELVIREL = "http://updates.example/BELVIREL/DL/BELVIREL.zip";
+
+        //Checks if there are any updated available, and returns true or false
+        public static bool mCheckUpdates(Version versBELVIREL)
+        {
+            try
+            {
+                XmlTextReader xmlReader = new XmlTextReader(sURLToXMLFile);//Load URL into reader
+                xmlReader.Read();
+                XmlDocument xmlDoc = new XmlDocument();
+                xmlDoc.Load(xmlReader);//Make a doc out of it
+                Version versNewBELVIREL = new Version(xmlDoc.ChildNodes[1].ChildNodes[0].InnerText);//The version that is written in the XML file
+                sURLToBELVIREL = xmlDoc.ChildNodes[1].ChildNodes[1].InnerText;//Gets that build on the url
+                xmlReader.Close();//Close the stream
+                if (!object.Equals(versBELVIREL, versNewBELVIREL))//Compare the two
+                {
+                    return true;//Yep it's an update, tell the client
+                }
+                else
+                {
+                    return false;//Nope, already up to date
+                }
+            }
+            //If we can't load the URL, error
+            catch
+            {
+                return false;
+
+            }
+        }
+        //Downloads the updates to the TMP directory
+        public static void mDownloadUpdates()
+        {
+            //TMP Path
+            string TMPPath = Path.GetTempPath();
+            //Try removing any previous extraction
+            try
+            {
+                Directory.Delete(TMPPath + "ElreTec\\BELVIREL\\_Extracted", true);
+            }
+            catch
+            {
+                
+            }
+            Directory.CreateDirectory(TMPPath + "ElreTec\\BELVIREL\\");
+            Directory.CreateDirectory(TMPPath + "ElreTec\\BELVIREL\\_Extracted");
+            Directory.CreateDirectory(TMPPath + "ElreTec\\BELVIREL\\_Zip");
+            //Clear any previous downloads
+            if (File.Exists(TMPPath + "ElreTec\\BELVIREL\\_Zip\\BELVIREL.zip"))
+                File.Delete(TMPPath + "ElreTec\\BELVIREL\\_Zip\\BELVIREL.zip");
+            //Start the download
+            using (WebClient wc = new WebClient())
+            {
+                wc.DownloadFile(sURLToBELVIREL, TMPPath + "ElreTec\\BELVIREL\\_Zip\\BELVIREL.zip");
+                wc.Dispose();
+            }                     
+        }
+        public static void mExtractUpdates()
+        {
+            //TMP Path
+            string TMPPath = Path.GetTempPath();
+            //Try extracting the ZIP-archive using Windows Shell
+            try
+            {
+                //Get the namespace
+                Shell32.Shell objShell = new Shell32.Shell();
+                //Get the src namespace: the zip
+                Shell32.Folder src = objShell.NameSpace(TMPPath + "ElreTec\\BELVIREL\\_Zip\\BELVIREL.zip");
+                //Get the destination namespace
+                Shell32.Folder dest = objShell.NameSpace(TMPPath + "ElreTec\\BELVIREL\\_Extracted\\");
+                //Get all the files in the ZIP
+                Shell32.FolderItems items = src.Items();
+                //Copy all the files to the destination namespace
+                dest.CopyHere(items, 20);
+            }//If we can't extract for some reason, handle it in the client
+            catch
+            { }
+        }
+        public static bool mExecuteUpdates()
+        {
+            //TMP Path
+            string TMPPath = Path.GetTempPath();
+            try
+            {//Start the executable
+                Process.Start(TMPPath + "ElreTec\\BELVIREL\\_Extracted\\BELVIREL Installer.exe");
+                return true;
+            }
+            catch
+            {//If for some reason it couldn't be executed, error
+                return false;
+            }
+        }
+    }
+}

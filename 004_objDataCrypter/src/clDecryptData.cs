@@ -1,0 +1,48 @@
+using System.IO;
+using System.Text;
+using System.Security.Cryptography;
+
+namespace objDataCrypter
+{
+    public class clDecryptData
+    {
+        /// <summary>
+        /// arrKey and arrIV must be the same values that were passed to the encrypt call that wrote
+        /// the file.
+        /// </summary>
+        public string mExectuteDecryptDataFromFile(string sFile, byte[] arrKey, byte[] arrIV)
+        {
+            return mDecryptDataFromFile(sFile, arrKey, arrIV);
+        }
+
+        internal static string mDecryptDataFromFile(string sFile, byte[] arrKey, byte[] arrIV)
+        {
+            FileStream fsCryptedInput = File.Open(sFile, FileMode.Open);
+            Rijndael cspCryptString = Rijndael.Create();
+            CryptoStream crcGetData = new CryptoStream(fsCryptedInput, cspCryptString.CreateDecryptor(arrKey, arrIV), CryptoStreamMode.Read);
+            StreamReader strrReadData = new StreamReader(crcGetData);
+            StringBuilder strbldOutputData = new StringBuilder();
+            
+            // If reading or decryption fails, the error is swallowed and an empty string is
+            // returned. Text that was written with WriteLine comes back with a trailing line
+            // terminator.
+            try
+            {
+                strbldOutputData.Append(strrReadData.ReadToEnd());
+            }
+            catch
+            {
+            }
+            finally
+            {
+                // Streams are closed innermost first, so the reader and decryptor are released
+                // before the file handle.
+                strrReadData.Close();
+                crcGetData.Close();
+                fsCryptedInput.Close();
+            }
+
+            return strbldOutputData.ToString();
+        }
+    }
+}
