@@ -11,67 +11,67 @@ namespace ListView
             InitializeComponent();
         }
 
-        #region DrateDor Event Implementation
+        #region BELVIRELListView Event Implementation
 
         // Implement custom event for retrieve virtual item
-        public event RetrieveVirtualItemEventHandler DrateDorRetrieveVirtualItem;
+        public event RetrieveVirtualItemEventHandler BELVIRELListviewRetrieveVirtualItem;
         private void lvKeywordsRetrieveVirtualItem(object sender, RetrieveVirtualItemEventArgs e)
         {
             // In virtual mode the list raises this for every row it needs to draw. The host
             // handler must set e.Item, or the ListView throws. The sender passed on is the inner
             // list, not this control.
-            DrateDorRetrieveVirtualItem(sender, e);
+            BELVIRELListviewRetrieveVirtualItem(sender, e);
         }
 
-        // Public method to get DrateDor focus status
-        public bool DrateDorFocused
+        // Public method to get BELVIRELListView focus status
+        public bool BELVIRELListViewFocused
         {
             get { return lvKeywords.Focused; }
         }
 
-        // Public method to set DrateDor VirtualMode
-        public bool DrateDorVirtualMode
+        // Public method to set BELVIRELListView VirtualMode
+        public bool BELVIRELListViewVirtualMode
         {
             get { return lvKeywords.VirtualMode; }
             set { lvKeywords.VirtualMode = value; }
         }
 
-        // Public method to set DrateDor VirtualListSize
-        public int DrateDorVirtualListSize
+        // Public method to set BELVIRELListView VirtualListSize
+        public int BELVIRELListViewVirtualListSize
         {
             get { return lvKeywords.VirtualListSize; }
             // Rows are indexed from zero to this value minus one, and a negative value throws.
             set { lvKeywords.VirtualListSize = value; }
         }
 
-        // Public method to get height of DrateDor display rectangle
-        public int DrateDorDisplayRectangleHeight
+        // Public method to get height of BELVIRELListView display rectangle
+        public int BELVIRELListViewDisplayRectangleHeight
         {
             get { return lvKeywords.DisplayRectangle.Height; }
         }
 
-        // Public method to get width of DrateDor display rectangle
-        public int DrateDorDisplayRectangleWidth
+        // Public method to get width of BELVIRELListView display rectangle
+        public int BELVIRELListViewDisplayRectangleWidth
         {
             get { return lvKeywords.DisplayRectangle.Width; }
         }
 
-        // Public method to DrateDor Ensure Visble
-        public void DrateDorEnsureVisible(int iVirtualItemIndex)
+        // Public method to BELVIRELListView Ensure Visble
+        public void BELVIRELListViewEnsureVisible(int iVirtualItemIndex)
         {
             lvKeywords.EnsureVisible(iVirtualItemIndex);
         }
 
-        // Public method to DrateDor Item Selected (visual function only)
-        public void DrateDorItemsSelected(int iVirtualItemIndex, bool bSelected)
+        // Public method to BELVIRELListView Item Selected (visual function only)
+        public void BELVIRELListViewItemsSelected(int iVirtualItemIndex, bool bSelected)
         {
             // In virtual mode, reading an item fires the retrieve event for that index, so the
-            // host must be able to serve it. The index must be below DrateDorVirtualListSize.
+            // host must be able to serve it. The index must be below BELVIRELListViewVirtualListSize.
             lvKeywords.Items[iVirtualItemIndex].Selected = bSelected;
         }
 
-        // Public method to get DrateDor Item Text
-        public string DrateDorItemsText(int iVirtualItemIndex)
+        // Public method to get BELVIRELListView Item Text
+        public string BELVIRELListViewItemsText(int iVirtualItemIndex)
         {
             return lvKeywords.Items[iVirtualItemIndex].Text;
         }
@@ -79,21 +79,21 @@ namespace ListView
         #endregion
 
 
-        #region DrateDorButton Event Implementation
+        #region BELVIRELListViewButton Event Implementation
 
-        // Implement custom event for DrateDorImage
-        public event MouseEventHandler DrateDorImageMouseClick;
+        // Implement custom event for BELVIRELListViewImage
+        public event MouseEventHandler BELVIRELListViewImageMouseClick;
         private void btnDictionaryMouseClick(object sender, MouseEventArgs e)
         {
             // Copied to a local so that an unsubscribe after the null check cannot leave a null
             // delegate to call.
-            MouseEventHandler handler = DrateDorImageMouseClick;
+            MouseEventHandler handler = BELVIRELListViewImageMouseClick;
             if (handler != null)
                 handler(sender, e);
         }
 
         // Implement public method for setting image
-        public Image DrateDorImage
+        public Image BELVIRELListViewImage
         {
             get { return btnDictionary.Image; }
             set { btnDictionary.Image = value; }
@@ -101,19 +101,19 @@ namespace ListView
 
         #endregion
 
-        #region DrateDorTextbox Event Implementation
+        #region BELVIRELListViewTextbox Event Implementation
 
         // Implement custom event for searchbox TextChanged
-        public event EventHandler DrateDorSearchTextChanged;
+        public event EventHandler BELVIRELListViewSearchTextChanged;
         private void tbSearchTextChanged(object sender, EventArgs e)
         {
-            EventHandler handler = DrateDorSearchTextChanged;
+            EventHandler handler = BELVIRELListViewSearchTextChanged;
             if (handler != null)
                 handler(sender, e);
         }
 
         // Implement public method for setting and getting textbox value
-        public string DrateDorSearchText
+        public string BELVIRELListViewSearchText
         {
             get { return tbSearch.Text; }
             // When the value differs, setting it raises TextChanged, so the host's search handler

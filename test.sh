@@ -1,0 +1,16 @@
+#!/usr/bin/env bash
+# Builds every project and runs all tests under Mono and Xvfb; the last line is "N passed, N failed".
+set -u
+cd "$(dirname "$0")"
+locale -a 2>/dev/null | grep -qi '^en_US.iso88591$' || localedef -i en_US -f ISO-8859-1 en_US.ISO-8859-1
+export LANG=en_US.ISO-8859-1 LC_ALL=en_US.ISO-8859-1 MONO_IOMAP=all
+dotnet build BELVIREL.sln -nologo -v q || { echo "0 passed, 1 failed"; exit 1; }
+runner=$(ls -d "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+out=$(mktemp)
+xvfb-run -a mono "$runner" tests/BELVIREL.Tests/bin/Debug/net48/BELVIREL.Tests.dll -parallel none 2>&1 | tee "$out"
+line=$(grep -o 'Total: [0-9]*, Errors: [0-9]*, Failed: [0-9]*, Skipped: [0-9]*' "$out" | tail -1)
+rm -f "$out"
+[ -n "$line" ] || { echo "0 passed, 1 failed"; exit 1; }
+set -- $(echo "$line" | tr -dc '0-9 ')
+echo "$(($1 - $2 - $3 - $4)) passed, $(($2 + $3)) failed"
+[ $(($2 + $3)) -eq 0 ] && [ "$1" -gt 0 ]
