@@ -5,11 +5,15 @@ cd "$(dirname "$0")"
 locale -a 2>/dev/null | grep -qi '^en_US.iso88591$' || localedef -i en_US -f ISO-8859-1 en_US.ISO-8859-1
 export LANG=en_US.ISO-8859-1 LC_ALL=en_US.ISO-8859-1 MONO_IOMAP=all
 dotnet build BELVIREL.sln -nologo -v q || { echo "0 passed, 1 failed"; exit 1; }
-runner=$(ls -d "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+# The runner sits beside the tests, so that the program's Application.StartupPath holds its Data
+# folder; the tests keep their own registry and settings, apart from the machine's.
+bin=tests/BELVIREL.Tests/bin/Debug/net48
+cp "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/* "$bin"/ || exit 1
+export MONO_REGISTRY_PATH=$(mktemp -d) XDG_DATA_HOME=$(mktemp -d)
 out=$(mktemp)
-xvfb-run -a mono "$runner" tests/BELVIREL.Tests/bin/Debug/net48/BELVIREL.Tests.dll -parallel none 2>&1 | tee "$out"
+xvfb-run -a -s "-screen 0 1280x1024x24" mono "$bin"/xunit.console.exe "$bin"/BELVIREL.Tests.dll -parallel none -noappdomain 2>&1 | tee "$out"
 line=$(grep -o 'Total: [0-9]*, Errors: [0-9]*, Failed: [0-9]*, Skipped: [0-9]*' "$out" | tail -1)
-rm -f "$out"
+rm -rf "$out" "$MONO_REGISTRY_PATH" "$XDG_DATA_HOME"
 [ -n "$line" ] || { echo "0 passed, 1 failed"; exit 1; }
 set -- $(echo "$line" | tr -dc '0-9 ')
 echo "$(($1 - $2 - $3 - $4)) passed, $(($2 + $3)) failed"

@@ -23,7 +23,7 @@ namespace BELVIREL
         /// <summary>
         /// "Constant"-Access-String
         /// </summary>
-        static string sAccess = "<DATA_ACCESS_KEY>";
+        static string sAccess = "MLDTT09-04-01MGS";
         #endregion
 
         /// <summary>
@@ -113,7 +113,7 @@ namespace BELVIREL
                 // Split always returns at least one element, so index 0 exists.
                 if (arrWords[0].Length > 0)
                 {
-                    return @"\n\cf1\b\i\" + (j + 1) + @". -> \b0\i0\cf0" + mFormatDenotation(arrWords[0], true) + @"\par\par";
+                    return @"\n\cf1\b\i " + (j + 1) + @". -> \b0\i0\cf0" + mFormatDenotation(arrWords[0], true) + @"\par\par";
                 }
                 else
                 {
@@ -123,7 +123,7 @@ namespace BELVIREL
             string strDenotation = mFormatDenotation(arrWords[0], false);
             string strEntrys = mFormatEntrys(arrWords[1]);
             objStopwatch.Stop();
-            return @"\n\cf1\b\i\" + (j + 1) + @". \b0\i0\cf0" + strDenotation +
+            return @"\n\cf1\b\i " + (j + 1) + @". \b0\i0\cf0" + strDenotation +
                 ":" + strEntrys + @"\par";
         }
 

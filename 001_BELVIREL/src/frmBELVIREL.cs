@@ -47,7 +47,7 @@ namespace BELVIREL
         /// changes, so it must always contain "fs" followed by iCurrentRTFFontSize. \fs counts
         /// half-points, so 17 is 8.5 pt.
         /// </summary>
-        private string sRTFHeader = @"{\rtf1\ansi\ansicpg1252\deff0\deflang1031{\colortbl ;\red255\green0\blue0;\red0\green128\blue0;d0\green0\blue255;}{\fonttbl{\f0\fnil\fcharset0 Tahoma;}}" + "\r\n" + @"\viewkind4\uc1\pard\f0\fs17\par" + "\r\n";
+        private string sRTFHeader = @"{\rtf1\ansi\ansicpg1252\deff0\deflang1031{\colortbl ;\red255\green0\blue0;\red0\green128\blue0;\red0\green0\blue255;}{\fonttbl{\f0\fnil\fcharset0 Tahoma;}}" + "\r\n" + @"\viewkind4\uc1\pard\f0\fs17\par" + "\r\n";
         #endregion
         #endregion
         #region "Integer"
@@ -223,6 +223,9 @@ namespace BELVIREL
                 // open registration form.
                 frmRegistrationBELVIREL objForm = new frmRegistrationBELVIREL();
                 objForm.ShowDialog();
+                // A modal dialog is not disposed when it closes. Disposing it here keeps its
+                // finalizer from disposing the window later on the finalizer thread.
+                objForm.Dispose();
             }
         }
         #endregion
@@ -253,6 +256,7 @@ namespace BELVIREL
         {
             frmSettingsBELVIREL objForm = new frmSettingsBELVIREL();
             objForm.ShowDialog();
+            objForm.Dispose();
         }
         #endregion
         #endregion
@@ -268,6 +272,7 @@ namespace BELVIREL
         {
             frmUpdateBELVIREL objForm = new frmUpdateBELVIREL();
             objForm.ShowDialog();
+            objForm.Dispose();
         }
         #endregion
         #endregion
@@ -378,6 +383,7 @@ namespace BELVIREL
             // Open the form in which the Language can be changed.
             frmChangeLanguage objForm = new frmChangeLanguage(objCulture.Name);
             objForm.ShowDialog();
+            objForm.Dispose();
             // Change Culture.
             mChangeCulture(sCultureInfo);
             // Change Data Objects.
@@ -442,7 +448,7 @@ namespace BELVIREL
                 userControl11.BELVIRELListViewVirtualMode = true;
                 userControl11.BELVIRELListViewVirtualListSize = arrVirtualItems.Length;
                 bVirtualItemsLoaded = true;
-                mMarkVirtualItem(14703);
+                mMarkVirtualItem(0);
             }
         }
 
@@ -713,6 +719,7 @@ namespace BELVIREL
         {
             frmExtendedBELVIREL objForm = new frmExtendedBELVIREL(objRichTextBox);
             objForm.ShowDialog();
+            objForm.Dispose();
         }
         #region "DictionaryPicture"
         #region "Click Event Procedures"
@@ -816,6 +823,7 @@ namespace BELVIREL
         {
             frmAboutBELVIREL objForm = new frmAboutBELVIREL();
             objForm.ShowDialog();
+            objForm.Dispose();
         }
         #endregion
         #endregion

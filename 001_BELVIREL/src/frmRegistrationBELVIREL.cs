@@ -77,8 +77,17 @@ namespace BELVIREL
 
         #region Closing
 
+        /// <summary>
+        /// Closing the window past the trial ends the program, as the Trial button would.
+        /// </summary>
         private void frmRegistrationBELVIREL_FormClosing(System.Object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
+            if (e.CloseReason == System.Windows.Forms.CloseReason.UserClosing &&
+                this.iProgramStarts > 20 &&
+                this.bProgramStatus == false)
+            {
+                System.Windows.Forms.Application.Exit();
+            }
         }
 
         #endregion

@@ -41,7 +41,8 @@ namespace ListView
         {
             get { return lvKeywords.VirtualListSize; }
             // Rows are indexed from zero to this value minus one, and a negative value throws.
-            set { lvKeywords.VirtualListSize = value; }
+            // The host sets it when it hands in new items, so the list is drawn again.
+            set { lvKeywords.VirtualListSize = value; lvKeywords.Invalidate(); }
         }
 
         // Public method to get height of BELVIRELListView display rectangle

@@ -52,6 +52,7 @@ namespace RichTextBox
             this.btnMaximize.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.btnMaximize.BackColor = System.Drawing.Color.Gainsboro;
             this.btnMaximize.ForeColor = System.Drawing.Color.Black;
+            this.btnMaximize.Font = new System.Drawing.Font("Tahoma", 6.75F, System.Drawing.FontStyle.Bold);
             this.btnMaximize.Location = new System.Drawing.Point(244, 2);
             this.btnMaximize.Name = "btnMaximize";
             this.btnMaximize.Size = new System.Drawing.Size(22, 19);

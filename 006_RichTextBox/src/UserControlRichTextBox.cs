@@ -31,11 +31,15 @@ namespace RichTextBox
 
         #region RTFBox Implementation
 
+        // The box is read-only, so its RTF is the one last set. It is kept as given, because the
+        // RTF that a rich text box writes back need not keep every code, such as \fs or \li.
+        private string sRTF = string.Empty;
+
         // Implement public method for setting and getting the RTF of the read-only box
         public string RTFBoxRTF
         {
-            get { return rtbText.Rtf; }
-            set { rtbText.Rtf = value; }
+            get { return sRTF; }
+            set { sRTF = value; rtbText.Rtf = value; }
         }
 
         // Implement public method for setting and getting the plain text of the box

@@ -32,9 +32,9 @@ namespace BELVIREL.Tests
         [Fact]
         public void FormatTranslationNumbersFromOneAndHandlesMissingColonAndEmptyText()
         {
-            Assert.Equal(@"\n\cf1\b\i\1. \b0\i0\cf0\b\i Haus \b0\i0\cf2[n]\cf0:\par\li200 - house\par\pard\par",
+            Assert.Equal(@"\n\cf1\b\i 1. \b0\i0\cf0\b\i Haus \b0\i0\cf2[n]\cf0:\par\li200 - house\par\pard\par",
                 objDataHandler.mFormatTranslation(0, "Haus [n]:house:ignored"));
-            Assert.Equal(@"\n\cf1\b\i\3. -> \b0\i0\cf0 Haus\par\par", objDataHandler.mFormatTranslation(2, "Haus"));
+            Assert.Equal(@"\n\cf1\b\i 3. -> \b0\i0\cf0 Haus\par\par", objDataHandler.mFormatTranslation(2, "Haus"));
             Assert.Equal(string.Empty, objDataHandler.mFormatTranslation(0, string.Empty));
         }
 
