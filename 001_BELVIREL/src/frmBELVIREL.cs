@@ -419,6 +419,8 @@ namespace BELVIREL
         {
             Controls.Clear();
             InitializeComponent();
+            // The new boxes are empty, so the marked keyword's translations are loaded again.
+            sCurrentKeyword = String.Empty;
             // Change Controls with culture dependent Strings.
             mRetrieveVirtualItems(true);
             mLoadLanguages();
@@ -822,6 +824,16 @@ namespace BELVIREL
         private void tspmiAbout_Click(object sender, EventArgs e)
         {
             frmAboutBELVIREL objForm = new frmAboutBELVIREL();
+            objForm.ShowDialog();
+            objForm.Dispose();
+        }
+        #endregion
+        #endregion
+        #region "Register"
+        #region "Event Procedures"
+        private void tspmiRegister_Click(object sender, EventArgs e)
+        {
+            frmRegistrationBELVIREL objForm = new frmRegistrationBELVIREL();
             objForm.ShowDialog();
             objForm.Dispose();
         }
@@ -1320,6 +1332,7 @@ namespace BELVIREL
             // 
             resources.ApplyResources(this.tspmiRegister, "tspmiRegister");
             this.tspmiRegister.Name = "tspmiRegister";
+            this.tspmiRegister.Click += new System.EventHandler(this.tspmiRegister_Click);
             // 
             // tspmiAbout
             // 

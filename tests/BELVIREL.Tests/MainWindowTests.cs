@@ -91,7 +91,8 @@ namespace BELVIREL.Tests
                 Assert.Contains("apple", mBox(frmMain, 1).RTFBoxText);
                 Assert.Equal("12", mGet<ToolStripStatusLabel>(frmMain, "tsslKeywords").Text);
                 Assert.Equal("Ger", Properties.Settings.Default.sLastDataObject);
-                Assert.False(mGet<ToolStripMenuItem>(frmMain, "tspmiDictionaryFrench").Visible);
+                Assert.True(mGet<ToolStripMenuItem>(frmMain, "tspmiRefDictionaryGerman").Available);
+                Assert.False(mGet<ToolStripMenuItem>(frmMain, "tspmiDictionaryFrench").Available);
 
                 mCall(frmMain, "btnDictionary_MouseClick", frmMain, new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0));
                 Assert.True(mGet<ContextMenuStrip>(frmMain, "cmsDictionary").Visible);

@@ -39,10 +39,10 @@ namespace BELVIREL.Tests
         }
 
         /// <summary>
-        /// Calls objAction with the first open window of type T once it is shown, as long as the
-        /// test pumps messages.
+        /// Calls objAction with the first open window of type T (and of the type name sTypeName,
+        /// if given) once it is shown, as long as the test pumps messages.
         /// </summary>
-        internal static System.Windows.Forms.Timer mWhenOpen<T>(Action<T> objAction) where T : Form
+        internal static System.Windows.Forms.Timer mWhenOpen<T>(Action<T> objAction, string sTypeName = null) where T : Form
         {
             System.Windows.Forms.Timer objTimer = new System.Windows.Forms.Timer();
             objTimer.Interval = 100;
@@ -50,7 +50,7 @@ namespace BELVIREL.Tests
             {
                 foreach (Form objForm in Application.OpenForms)
                 {
-                    if (objForm is T && objForm.Visible)
+                    if (objForm is T && objForm.Visible && (sTypeName == null || objForm.GetType().Name == sTypeName))
                     {
                         objTimer.Stop();
                         objAction((T)objForm);
@@ -63,13 +63,16 @@ namespace BELVIREL.Tests
         }
 
         /// <summary>
-        /// Starts the main window with the default settings; the trial dialog is passed with its
-        /// Trial button.
+        /// Starts the main window, with the default settings unless told otherwise; the trial
+        /// dialog is passed with its Trial button.
         /// </summary>
-        internal static frmBELVIREL mStart()
+        internal static frmBELVIREL mStart(bool bDefaultSettings = true)
         {
             RegistrationTests.mSetHostProductId();
-            Properties.Settings.Default.Reset();
+            if (bDefaultSettings)
+            {
+                Properties.Settings.Default.Reset();
+            }
             mWhenOpen<frmRegistrationBELVIREL>(frmTrial => mGet<Button>(frmTrial, "btnTrial").PerformClick());
             frmBELVIREL frmMain = new frmBELVIREL();
             frmMain.Show();
