@@ -11,7 +11,21 @@ namespace BELVIREL
             // throws once one exists.
             System.Windows.Forms.Application.EnableVisualStyles();
             System.Windows.Forms.Application.SetCompatibleTextRenderingDefault(false);
+            System.Windows.Forms.Application.Idle += mEndWithoutWindows;
             System.Windows.Forms.Application.Run(new frmBELVIREL());
+        }
+
+        /// <summary>
+        /// Under Mono, Application.Exit called in a modal dialog (the update and the registration
+        /// dialogs do so) ends only the dialog's message loop, and the main loop would go on with
+        /// no window left. The program ends once no window is open.
+        /// </summary>
+        private static void mEndWithoutWindows(object sender, System.EventArgs e)
+        {
+            if (System.Windows.Forms.Application.OpenForms.Count == 0)
+            {
+                System.Environment.Exit(0);
+            }
         }
     }
 }
