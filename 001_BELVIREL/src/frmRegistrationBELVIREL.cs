@@ -78,7 +78,7 @@ namespace BELVIREL
         #region Closing
 
         /// <summary>
-        /// Closing the window past the trial ends the program, as the Trial button would.
+        /// Closing the window past the trial ends the program, as mClose does.
         /// </summary>
         private void frmRegistrationBELVIREL_FormClosing(System.Object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
