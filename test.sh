@@ -11,7 +11,7 @@ bin=tests/BELVIREL.Tests/bin/Debug/net48
 cp "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/* "$bin"/ || exit 1
 export MONO_REGISTRY_PATH=$(mktemp -d) XDG_DATA_HOME=$(mktemp -d)
 out=$(mktemp)
-xvfb-run -a -s "-screen 0 1280x1024x24" mono "$bin"/xunit.console.exe "$bin"/BELVIREL.Tests.dll -parallel none -noappdomain 2>&1 | tee "$out"
+timeout 1200 xvfb-run -a -s "-screen 0 1280x1024x24" mono "$bin"/xunit.console.exe "$bin"/BELVIREL.Tests.dll -parallel none -noappdomain 2>&1 | tee "$out"
 line=$(grep -o 'Total: [0-9]*, Errors: [0-9]*, Failed: [0-9]*, Skipped: [0-9]*' "$out" | tail -1)
 rm -rf "$out" "$MONO_REGISTRY_PATH" "$XDG_DATA_HOME"
 [ -n "$line" ] || { echo "0 passed, 1 failed"; exit 1; }

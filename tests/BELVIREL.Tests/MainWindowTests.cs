@@ -41,20 +41,26 @@ namespace BELVIREL.Tests
             {
                 RegistrationTests.mSetHostProductId();
                 Microsoft.Win32.Registry.LocalMachine.CreateSubKey("Software\\FENLEREN").SetValue("ProgramStarts", 20);
-                clRegistrationHandler.mSetProgramStarts();
-                Form frmOther = new Form();
-                frmOther.Show();
-                frmRegistrationBELVIREL frmTrial = new frmRegistrationBELVIREL();
-                frmTrial.Show();
-                mPump(300);
-                Assert.Equal("0", mGet<Label>(frmTrial, "lblProgramStarts").Text);
-                Assert.False(mGet<Button>(frmTrial, "btnTrial").Enabled);
-                frmTrial.Close();
-                mPump(300);
-                Assert.True(frmOther.IsDisposed);
-                // The tests' own registry starts over for the tests that follow.
-                Microsoft.Win32.Registry.LocalMachine.CreateSubKey("Software\\FENLEREN").SetValue("ProgramStarts", 0);
-                Properties.Settings.Default.Reset();
+                try
+                {
+                    clRegistrationHandler.mSetProgramStarts();
+                    Form frmOther = new Form();
+                    frmOther.Show();
+                    frmRegistrationBELVIREL frmTrial = new frmRegistrationBELVIREL();
+                    frmTrial.Show();
+                    mPump(300);
+                    Assert.Equal("0", mGet<Label>(frmTrial, "lblProgramStarts").Text);
+                    Assert.False(mGet<Button>(frmTrial, "btnTrial").Enabled);
+                    frmTrial.Close();
+                    mPump(300);
+                    Assert.True(frmOther.IsDisposed);
+                }
+                finally
+                {
+                    // The tests' own registry starts over for the tests that follow.
+                    Microsoft.Win32.Registry.LocalMachine.CreateSubKey("Software\\FENLEREN").SetValue("ProgramStarts", 0);
+                    Properties.Settings.Default.Reset();
+                }
             });
         }
 
