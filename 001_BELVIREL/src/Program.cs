@@ -22,10 +22,27 @@ namespace BELVIREL
         /// </summary>
         private static void mEndWithoutWindows(object sender, System.EventArgs e)
         {
-            if (System.Windows.Forms.Application.OpenForms.Count == 0)
+            if (mNoWindowOpen())
             {
                 System.Environment.Exit(0);
             }
+        }
+
+        /// <summary>
+        /// A window that Application.Exit disposed during its Load (the registration dialog past
+        /// the trial) stays in OpenForms under Mono, so disposed windows do not count. A hidden
+        /// one does: the main window hides in the notify area.
+        /// </summary>
+        internal static bool mNoWindowOpen()
+        {
+            foreach (System.Windows.Forms.Form objForm in System.Windows.Forms.Application.OpenForms)
+            {
+                if (!objForm.IsDisposed)
+                {
+                    return false;
+                }
+            }
+            return true;
         }
     }
 }

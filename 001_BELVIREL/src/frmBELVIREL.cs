@@ -380,6 +380,9 @@ namespace BELVIREL
         /// </summary>
         private void mChangeLanguage()
         {
+            // Under Mono the toolstrip's overflow drop-down is still open when the item's Click
+            // runs, and the rebuild would leave it on screen without its owner.
+            tsBELVIREL.OverflowButton.HideDropDown();
             // Open the form in which the Language can be changed.
             frmChangeLanguage objForm = new frmChangeLanguage(objCulture.Name);
             objForm.ShowDialog();
@@ -412,8 +415,8 @@ namespace BELVIREL
         /// <summary>
         /// Controls.Clear and InitializeComponent recreate every control from resources under the
         /// new UI culture, with event handlers attached again. Anything set on controls at run time
-        /// is lost, so the keywords, flags and count are reapplied here, and any new run-time
-        /// setting must be reapplied here too.
+        /// is lost, so the keywords, flags, count and font menu state are reapplied here, and any
+        /// new run-time setting must be reapplied here too.
         /// </summary>
         private void mChangeGUICulture()
         {
@@ -425,6 +428,7 @@ namespace BELVIREL
             mRetrieveVirtualItems(true);
             mLoadLanguages();
             mRefreshStatusLabel();
+            mInitializeFontSizeControls();
         }
         #endregion
         #endregion

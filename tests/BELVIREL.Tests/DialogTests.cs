@@ -17,6 +17,18 @@ namespace BELVIREL.Tests
             mGet<ToolStripMenuItem>(frmMain, "tspmiSettings").PerformClick();
         }
 
+        /// <summary>
+        /// Answers the next language dialog with the given radio button and OK.
+        /// </summary>
+        private static void mChooseLanguage(string sRadioButton)
+        {
+            mWhenOpen<frmChangeLanguage>(frmLanguage =>
+            {
+                mGet<RadioButton>(frmLanguage, sRadioButton).Checked = true;
+                mGet<Button>(frmLanguage, "btnOK").PerformClick();
+            });
+        }
+
         [Fact]
         public void SettingsAreShownSavedOrDiscardedAndTheNextStartHonoursThem()
         {
@@ -70,11 +82,7 @@ namespace BELVIREL.Tests
             mRun(() =>
             {
                 frmBELVIREL frmMain = mStart();
-                mWhenOpen<frmChangeLanguage>(frmLanguage =>
-                {
-                    mGet<RadioButton>(frmLanguage, "rbtnGerman").Checked = true;
-                    mGet<Button>(frmLanguage, "btnOK").PerformClick();
-                });
+                mChooseLanguage("rbtnGerman");
                 mGet<ToolStripMenuItem>(frmMain, "tspmiChangeLanguage").PerformClick();
                 mPump(500);
                 Assert.Equal("Datei", mGet<ToolStripSplitButton>(frmMain, "tspbMenue").Text);
@@ -98,6 +106,40 @@ namespace BELVIREL.Tests
                 Assert.True(bGermanMarked);
                 Assert.Equal("File", mGet<ToolStripSplitButton>(frmMain, "tspbMenue").Text);
                 Assert.Equal("12", mGet<ToolStripStatusLabel>(frmMain, "tsslKeywords").Text);
+                frmMain.Close();
+            });
+        }
+
+        [Fact]
+        public void AfterALanguageChangeSmallerFontSizeStaysDisabledAtTheStandardSize()
+        {
+            mRun(() =>
+            {
+                frmBELVIREL frmMain = mStart();
+                mChooseLanguage("rbtnGerman");
+                mGet<ToolStripMenuItem>(frmMain, "tspmiChangeLanguage").PerformClick();
+                mPump(500);
+                Assert.False(mGet<ToolStripMenuItem>(frmMain, "tspmiDecreaseFontSize").Enabled);
+                Assert.True(mGet<ToolStripMenuItem>(frmMain, "tspmiIncreaseFontSize").Enabled);
+                frmMain.Close();
+            });
+        }
+
+        [Fact]
+        public void ChangingTheLanguageFromTheOverflowClosesTheOldOverflowDropDown()
+        {
+            mRun(() =>
+            {
+                frmBELVIREL frmMain = mStart();
+                mCall(frmMain, "mChangeCulture", "fr");
+                Assert.True(mGet<ToolStripSplitButton>(frmMain, "tspbExtras").IsOnOverflow);
+                ToolStripOverflowButton tsobOverflow = mGet<ToolStrip>(frmMain, "tsBELVIREL").OverflowButton;
+                tsobOverflow.ShowDropDown();
+                mChooseLanguage("rbtnEnglish");
+                mGet<ToolStripMenuItem>(frmMain, "tspmiChangeLanguage").PerformClick();
+                mPump(500);
+                Assert.Equal("File", mGet<ToolStripSplitButton>(frmMain, "tspbMenue").Text);
+                Assert.False(tsobOverflow.DropDown.Visible);
                 frmMain.Close();
             });
         }

@@ -35,7 +35,7 @@ namespace BELVIREL.Tests
         }
 
         [Fact]
-        public void PastTwentyStartsTheTrialIsRefusedAndClosingEndsTheProgram()
+        public void PastTwentyStartsTheTrialIsRefusedAndClosingTheDialogEndsTheProgram()
         {
             mRun(() =>
             {
@@ -43,17 +43,22 @@ namespace BELVIREL.Tests
                 Microsoft.Win32.Registry.LocalMachine.CreateSubKey("Software\\FENLEREN").SetValue("ProgramStarts", 20);
                 try
                 {
-                    clRegistrationHandler.mSetProgramStarts();
-                    Form frmOther = new Form();
-                    frmOther.Show();
-                    frmRegistrationBELVIREL frmTrial = new frmRegistrationBELVIREL();
-                    frmTrial.Show();
+                    string sRemaining = null;
+                    bool bTrialEnabled = true;
+                    mWhenOpen<frmRegistrationBELVIREL>(frmTrial =>
+                    {
+                        sRemaining = mGet<Label>(frmTrial, "lblProgramStarts").Text;
+                        bTrialEnabled = mGet<Button>(frmTrial, "btnTrial").Enabled;
+                        frmTrial.Close();
+                    });
+                    frmBELVIREL frmMain = new frmBELVIREL();
+                    frmMain.Show();
                     mPump(300);
-                    Assert.Equal("0", mGet<Label>(frmTrial, "lblProgramStarts").Text);
-                    Assert.False(mGet<Button>(frmTrial, "btnTrial").Enabled);
-                    frmTrial.Close();
-                    mPump(300);
-                    Assert.True(frmOther.IsDisposed);
+                    Assert.Equal("0", sRemaining);
+                    Assert.False(bTrialEnabled);
+                    Assert.True(frmMain.IsDisposed);
+                    // The check by which the program ends, once idle, when no window is open.
+                    Assert.True(Program.mNoWindowOpen());
                 }
                 finally
                 {
