@@ -18,15 +18,18 @@ namespace BELVIREL.Tests
         }
 
         /// <summary>
-        /// Answers the next language dialog with the given radio button and OK.
+        /// Changes the language through Extras, answering the dialog with the given radio button
+        /// and OK.
         /// </summary>
-        private static void mChooseLanguage(string sRadioButton)
+        private static void mChangeLanguage(frmBELVIREL frmMain, string sRadioButton)
         {
             mWhenOpen<frmChangeLanguage>(frmLanguage =>
             {
                 mGet<RadioButton>(frmLanguage, sRadioButton).Checked = true;
                 mGet<Button>(frmLanguage, "btnOK").PerformClick();
             });
+            mGet<ToolStripMenuItem>(frmMain, "tspmiChangeLanguage").PerformClick();
+            mPump(500);
         }
 
         [Fact]
@@ -82,9 +85,7 @@ namespace BELVIREL.Tests
             mRun(() =>
             {
                 frmBELVIREL frmMain = mStart();
-                mChooseLanguage("rbtnGerman");
-                mGet<ToolStripMenuItem>(frmMain, "tspmiChangeLanguage").PerformClick();
-                mPump(500);
+                mChangeLanguage(frmMain, "rbtnGerman");
                 Assert.Equal("Datei", mGet<ToolStripSplitButton>(frmMain, "tspbMenue").Text);
                 Assert.Equal("Stichw\u00f6rter:", mGet<ToolStripStatusLabel>(frmMain, "tsslKeywordsInfo").Text);
                 Assert.Equal("12", mGet<ToolStripStatusLabel>(frmMain, "tsslKeywords").Text);
@@ -93,6 +94,9 @@ namespace BELVIREL.Tests
                 Assert.Equal("FRENCH", mGet<RichTextBox.UserControlRichTextBox>(frmMain, "rtb1").RTFBoxHeaderText);
                 Assert.Contains("pomme", mGet<RichTextBox.UserControlRichTextBox>(frmMain, "rtb1").RTFBoxText);
                 Assert.True(mGet<ToolStripMenuItem>(frmMain, "tspmiDictionaryGerman").Available);
+                // The rebuilt font size items keep their state at the standard size.
+                Assert.False(mGet<ToolStripMenuItem>(frmMain, "tspmiDecreaseFontSize").Enabled);
+                Assert.True(mGet<ToolStripMenuItem>(frmMain, "tspmiIncreaseFontSize").Enabled);
 
                 bool bGermanMarked = false;
                 mWhenOpen<frmChangeLanguage>(frmLanguage =>
@@ -111,21 +115,6 @@ namespace BELVIREL.Tests
         }
 
         [Fact]
-        public void AfterALanguageChangeSmallerFontSizeStaysDisabledAtTheStandardSize()
-        {
-            mRun(() =>
-            {
-                frmBELVIREL frmMain = mStart();
-                mChooseLanguage("rbtnGerman");
-                mGet<ToolStripMenuItem>(frmMain, "tspmiChangeLanguage").PerformClick();
-                mPump(500);
-                Assert.False(mGet<ToolStripMenuItem>(frmMain, "tspmiDecreaseFontSize").Enabled);
-                Assert.True(mGet<ToolStripMenuItem>(frmMain, "tspmiIncreaseFontSize").Enabled);
-                frmMain.Close();
-            });
-        }
-
-        [Fact]
         public void ChangingTheLanguageFromTheOverflowClosesTheOldOverflowDropDown()
         {
             mRun(() =>
@@ -135,9 +124,7 @@ namespace BELVIREL.Tests
                 Assert.True(mGet<ToolStripSplitButton>(frmMain, "tspbExtras").IsOnOverflow);
                 ToolStripOverflowButton tsobOverflow = mGet<ToolStrip>(frmMain, "tsBELVIREL").OverflowButton;
                 tsobOverflow.ShowDropDown();
-                mChooseLanguage("rbtnEnglish");
-                mGet<ToolStripMenuItem>(frmMain, "tspmiChangeLanguage").PerformClick();
-                mPump(500);
+                mChangeLanguage(frmMain, "rbtnEnglish");
                 Assert.Equal("File", mGet<ToolStripSplitButton>(frmMain, "tspbMenue").Text);
                 Assert.False(tsobOverflow.DropDown.Visible);
                 frmMain.Close();
