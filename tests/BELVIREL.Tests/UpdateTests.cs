@@ -58,6 +58,25 @@ namespace BELVIREL.Tests
         }
 
         [Fact]
+        public void AnUpdateSignedWithAnotherKeyIsNeitherExtractedNorRun()
+        {
+            clUpdateServer objServer = new clUpdateServer(0, "1.0.1.0", new System.Security.Cryptography.RSACryptoServiceProvider(2048).ToXmlString(true));
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + objServer.Port + "/");
+            File.Delete(Path.Combine(sUpdatePath, "BELVIREL Installer.log"));
+            mRun(() =>
+            {
+                frmUpdateBELVIREL frmUpdate = mCheck();
+                mGet<Button>(frmUpdate, "btnUpdate").PerformClick();
+                Assert.True(frmUpdate.IsDisposed);
+            });
+            objServer.Stop();
+            Assert.True(File.Exists(Path.Combine(sUpdatePath, "_Zip", "BELVIREL.zip")));
+            Assert.False(File.Exists(Path.Combine(sUpdatePath, "_Extracted", "BELVIREL Installer.exe")));
+            Thread.Sleep(2000);
+            Assert.False(File.Exists(Path.Combine(sUpdatePath, "BELVIREL Installer.log")));
+        }
+
+        [Fact]
         public void TheSameVersionOrNoServerFindsNoUpdate()
         {
             clUpdateServer objServer = new clUpdateServer(0, typeof(frmBELVIREL).Assembly.GetName().Version.ToString());
