@@ -129,13 +129,13 @@ namespace BELVIREL
 
         /// <summary>
         /// Example: "Haus [n]" becomes "\b\i Haus \b0\i0\cf2[n]\cf0". The bold italic ends at the
-        /// bracket, and the bracket text is shown in color 2.
+        /// bracket, and the bracket text is shown in color 2. A ']' without '[' is plain text.
         /// </summary>
         internal string mFormatDenotation(string sDenotation, bool bOnlyDenotation)
         {
             sDenotation = sDenotation.Insert(0, @"\b\i ");
 
-            if (sDenotation.Contains("[") || sDenotation.Contains("]"))
+            if (sDenotation.Contains("["))
             {
                 // Both inserts look up '[' again, so "\b0\i0" lands before "\cf2" and both precede
                 // the bracket.

@@ -32,7 +32,7 @@ namespace BELVIREL
 
         ~frmAboutBELVIREL()
         {
-            this.Dispose(true);
+            this.Dispose(false);
         }
 
         #endregion

@@ -223,8 +223,8 @@ namespace BELVIREL
                 // open registration form.
                 frmRegistrationBELVIREL objForm = new frmRegistrationBELVIREL();
                 objForm.ShowDialog();
-                // A modal dialog is not disposed when it closes. Disposing it here keeps its
-                // finalizer from disposing the window later on the finalizer thread.
+                // A modal dialog is not disposed when it closes, so it is disposed here, on the
+                // thread that owns its window.
                 objForm.Dispose();
             }
         }
@@ -420,6 +420,12 @@ namespace BELVIREL
         /// </summary>
         private void mChangeGUICulture()
         {
+            // The old controls and components (the notify icon among them) are released first.
+            components.Dispose();
+            for (int i = Controls.Count - 1; i >= 0; i--)
+            {
+                Controls[i].Dispose();
+            }
             Controls.Clear();
             InitializeComponent();
             // The new boxes are empty, so the marked keyword's translations are loaded again.

@@ -32,7 +32,7 @@ namespace BELVIREL
         /// </summary>
         ~frmChangeLanguage()
         {
-            Dispose(true);
+            Dispose(false);
         }
         #region Methods
 

@@ -30,7 +30,7 @@ namespace BELVIREL
 
         ~frmExtendedBELVIREL()
         {
-            this.Dispose(true);
+            this.Dispose(false);
         }
 
         #endregion

@@ -34,7 +34,7 @@ namespace BELVIREL
 
         ~frmRegistrationBELVIREL()
         {
-            this.Dispose(true);
+            this.Dispose(false);
         }
 
         #endregion

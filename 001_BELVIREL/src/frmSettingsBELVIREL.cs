@@ -32,7 +32,7 @@ namespace BELVIREL
 
         ~frmSettingsBELVIREL()
         {
-            this.Dispose(true);
+            this.Dispose(false);
         }
 
         #endregion

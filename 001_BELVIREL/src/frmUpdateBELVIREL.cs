@@ -28,7 +28,7 @@ namespace BELVIREL
 
         ~frmUpdateBELVIREL()
         {
-            this.Dispose(true);
+            this.Dispose(false);
         }
 
         #endregion

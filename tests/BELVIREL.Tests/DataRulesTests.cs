@@ -21,6 +21,7 @@ namespace BELVIREL.Tests
             Assert.Equal(@"\b\i Haus \b0\i0\cf2[n]\cf0", objDataHandler.mFormatDenotation("Haus [n]", false));
             Assert.Equal(@" Haus \cf2[n]\cf0", objDataHandler.mFormatDenotation("Haus [n]", true));
             Assert.Equal(@"\b\i Haus\b0\i0", objDataHandler.mFormatDenotation("Haus", false));
+            Assert.Equal(@"\b\i Haus n]\b0\i0", objDataHandler.mFormatDenotation("Haus n]", false));
         }
 
         [Fact]
