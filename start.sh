@@ -3,8 +3,7 @@
 # server; builds it first when the program is not built yet. Under Xvfb when there is no display.
 set -u
 cd "$(dirname "$0")"
-locale -a 2>/dev/null | grep -qi '^en_US.iso88591$' || localedef -i en_US -f ISO-8859-1 en_US.ISO-8859-1
-export LANG=en_US.ISO-8859-1 LC_ALL=en_US.ISO-8859-1 MONO_IOMAP=all
+export MONO_IOMAP=all
 exe=001_BELVIREL/bin/Debug/net48/BELVIREL.exe
 [ -f "$exe" ] || dotnet build BELVIREL.sln -nologo -v q || exit 1
 # Stand-in for the value that Windows fills in: the product ID that the registration reads.

@@ -2,8 +2,8 @@
 # Builds every project and runs all tests under Mono and Xvfb; the last line is "N passed, N failed".
 set -u
 cd "$(dirname "$0")"
-locale -a 2>/dev/null | grep -qi '^en_US.iso88591$' || localedef -i en_US -f ISO-8859-1 en_US.ISO-8859-1
-export LANG=en_US.ISO-8859-1 LC_ALL=en_US.ISO-8859-1 MONO_IOMAP=all
+# A UTF-8 locale, whose default encoding cannot hold every byte: the dictionary files read the same.
+export LANG=C.UTF-8 LC_ALL=C.UTF-8 MONO_IOMAP=all
 dotnet build BELVIREL.sln -nologo -v q || { echo "0 passed, 1 failed"; exit 1; }
 # The runner sits beside the tests, so that the program's Application.StartupPath holds its Data
 # folder; the tests keep their own registry and settings, apart from the machine's.

@@ -39,9 +39,9 @@ namespace objDataCrypter
         }
 
         /// <summary>
-        /// Output is the deflated BinaryFormatter bytes mapped to text with the machine's default
-        /// code page. FromBinary must decode with that same encoding, so strings should be read
-        /// back on a machine with the same default code page.
+        /// Output is the deflated BinaryFormatter bytes mapped to text with code page 1252, which
+        /// keeps every byte whatever the machine's default code page. FromBinary decodes with that
+        /// same code page.
         /// </summary>
         internal static string ToBinary<T>(T objDataObject)
         {
@@ -72,7 +72,7 @@ namespace objDataCrypter
                     byte[] arrCompressedData = msCompressRawStream.ToArray();
                     msCompressRawStream.Close();
 
-                    strbldDataObject.Append(Encoding.Default.GetString(arrCompressedData));
+                    strbldDataObject.Append(Encoding.GetEncoding(1252).GetString(arrCompressedData));
                 }
             }
 
@@ -89,7 +89,7 @@ namespace objDataCrypter
 
             if (!String.IsNullOrEmpty(sDataObject))
             {
-                byte[] arrDataObject = Encoding.Default.GetBytes(sDataObject);
+                byte[] arrDataObject = Encoding.GetEncoding(1252).GetBytes(sDataObject);
 
                 using (MemoryStream msDecompressMemoryStream = new MemoryStream(arrDataObject))
                 {

@@ -17,21 +17,20 @@ namespace objDataCrypter
 
         internal static string mDecryptDataFromFile(string sFile, byte[] arrKey, byte[] arrIV)
         {
-            FileStream fsCryptedInput = File.Open(sFile, FileMode.Open);
             Rijndael cspCryptString = Rijndael.Create();
-            CryptoStream crcGetData = new CryptoStream(fsCryptedInput, cspCryptString.CreateDecryptor(arrKey, arrIV), CryptoStreamMode.Read);
+            // The decryptor comes first, so that a key it refuses leaves no file open.
+            ICryptoTransform ictDecryptor = cspCryptString.CreateDecryptor(arrKey, arrIV);
+            FileStream fsCryptedInput = File.Open(sFile, FileMode.Open);
+            CryptoStream crcGetData = new CryptoStream(fsCryptedInput, ictDecryptor, CryptoStreamMode.Read);
             StreamReader strrReadData = new StreamReader(crcGetData);
             StringBuilder strbldOutputData = new StringBuilder();
             
-            // If reading or decryption fails, the error is swallowed and an empty string is
-            // returned. Text that was written with WriteLine comes back with a trailing line
+            // If reading or decryption fails, the error reaches the caller once the streams are
+            // closed. Text that was written with WriteLine comes back with a trailing line
             // terminator.
             try
             {
                 strbldOutputData.Append(strrReadData.ReadToEnd());
-            }
-            catch
-            {
             }
             finally
             {

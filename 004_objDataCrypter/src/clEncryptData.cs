@@ -16,9 +16,11 @@ namespace objDataCrypter
         /// </summary>
         internal static void mEncryptDataInFile(string sDataObject, string sFile, byte[] arrKey, byte[] arrIV)
         {
-            FileStream fsCryptedOutput = File.Open(sFile, FileMode.Create);
             Rijndael cspCryptString = Rijndael.Create();
-            CryptoStream cscWriteData = new CryptoStream(fsCryptedOutput, cspCryptString.CreateEncryptor(arrKey, arrIV), CryptoStreamMode.Write);
+            // The encryptor comes first, so that a key it refuses leaves the file as it was.
+            ICryptoTransform ictEncryptor = cspCryptString.CreateEncryptor(arrKey, arrIV);
+            FileStream fsCryptedOutput = File.Open(sFile, FileMode.Create);
+            CryptoStream cscWriteData = new CryptoStream(fsCryptedOutput, ictEncryptor, CryptoStreamMode.Write);
             StreamWriter strwInputStream = new StreamWriter(cscWriteData);
 
             try
@@ -26,13 +28,10 @@ namespace objDataCrypter
                 // WriteLine appends a newline, so the decrypted text ends with a line terminator.
                 strwInputStream.WriteLine(sDataObject);
             }
-            catch
-            {
-            }
             finally
             {
-                // Closing the writer flushes the final padded cipher block. Failures while writing
-                // are swallowed, so the caller is not told when the file is incomplete.
+                // Closing the writer flushes the final padded cipher block. A failure while writing
+                // reaches the caller, so it is told when the file is incomplete.
                 strwInputStream.Close();
                 cscWriteData.Close();
                 fsCryptedOutput.Close();
