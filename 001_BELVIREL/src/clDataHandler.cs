@@ -174,8 +174,9 @@ namespace BELVIREL
             {
                 strEntry = arrEntrys[i];
                 // A ']' without '[' continues a bracket that ';' split apart. The previous
-                // trailing comma is dropped and the piece is joined with "; ".
-                if (strEntry.Contains("]") == true && strEntry.Contains("[") == false)
+                // trailing comma is dropped and the piece is joined with "; ". In the first entry
+                // there is nothing to continue, so it starts the list as any other.
+                if (strEntry.Contains("]") == true && strEntry.Contains("[") == false && strBuilder.Length > 0)
                 {
                     strBuilder.Remove(strBuilder.Length - 1, 1);
                     strEntry = "; " + arrEntrys[i] + ",";

@@ -28,6 +28,7 @@ namespace BELVIREL.Tests
         public void FormatEntrysPutsEachEntryOnItsLineAndJoinsASplitBracket()
         {
             Assert.Equal(@"\par\li200 - laufen \cf2[v; n]\cf0,\par - rennen\par\pard", objDataHandler.mFormatEntrys("laufen [v;n];rennen"));
+            Assert.Equal(@"\par\li200 - laufen n]\cf0\par\pard", objDataHandler.mFormatEntrys("laufen n]"));
         }
 
         [Fact]
