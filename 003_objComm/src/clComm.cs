@@ -72,11 +72,16 @@ namespace objComm
             if (File.Exists(TMPPath + "ElreTec\\BELVIREL\\_Zip\\BELVIREL.zip"))
                 File.Delete(TMPPath + "ElreTec\\BELVIREL\\_Zip\\BELVIREL.zip");
             //Start the download
-            using (WebClient wc = new WebClient())
+            try
             {
-                wc.DownloadFile(sURLToBELVIREL, TMPPath + "ElreTec\\BELVIREL\\_Zip\\BELVIREL.zip");
-                wc.Dispose();
-            }                     
+                using (WebClient wc = new WebClient())
+                {
+                    wc.DownloadFile(sURLToBELVIREL, TMPPath + "ElreTec\\BELVIREL\\_Zip\\BELVIREL.zip");
+                    wc.Dispose();
+                }
+            }//If we can't download, there is nothing to extract or execute, and the client handles that
+            catch
+            { }
         }
         public static void mExtractUpdates()
         {

@@ -77,6 +77,21 @@ namespace BELVIREL.Tests
         }
 
         [Fact]
+        public void AFailedDownloadClosesTheDialogAndRunsNothing()
+        {
+            clUpdateServer objServer = new clUpdateServer(0, "1.0.1.0");
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + objServer.Port + "/");
+            mRun(() =>
+            {
+                frmUpdateBELVIREL frmUpdate = mCheck();
+                objServer.Stop();
+                mGet<Button>(frmUpdate, "btnUpdate").PerformClick();
+                Assert.True(frmUpdate.IsDisposed);
+            });
+            Assert.False(File.Exists(Path.Combine(sUpdatePath, "_Extracted", "BELVIREL Installer.exe")));
+        }
+
+        [Fact]
         public void TheSameVersionOrNoServerFindsNoUpdate()
         {
             clUpdateServer objServer = new clUpdateServer(0, typeof(frmBELVIREL).Assembly.GetName().Version.ToString());
