@@ -4,7 +4,7 @@
 set -u
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
-exe=001_BELVIREL/bin/Debug/net48/BELVIREL.exe
+exe=BELVIREL/bin/Debug/net48/BELVIREL.exe
 [ -f "$exe" ] || dotnet build BELVIREL.sln -nologo -v q || exit 1
 # Stand-in for the value that Windows fills in: the product ID that the registration reads.
 csharp -e 'var k = @"HKEY_LOCAL_MACHINE\Software\Microsoft\Windows NT\CurrentVersion"; if (Microsoft.Win32.Registry.GetValue(k, "ProductId", null) == null) Microsoft.Win32.Registry.SetValue(k, "ProductId", "00000-00000-00000-AAAAA");' || exit 1
