@@ -41,7 +41,7 @@ namespace BELVIREL
         /// The check runs on Shown rather than Load so the window is already visible while it
         /// works.
         /// </summary>
-        private void frmUpdateTranslator_Shown(System.Object sender, System.EventArgs e)
+        private void frmUpdateBELVIREL_Shown(System.Object sender, System.EventArgs e)
         {
             this.mCheckUpdates();
         }
@@ -209,7 +209,7 @@ namespace BELVIREL
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;
             this.Name = "frmUpdateBELVIREL";
-            this.Shown += new System.EventHandler(this.frmUpdateTranslator_Shown);
+            this.Shown += new System.EventHandler(this.frmUpdateBELVIREL_Shown);
             this.ResumeLayout(false);
         }
 
