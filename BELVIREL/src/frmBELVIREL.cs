@@ -457,8 +457,8 @@ namespace BELVIREL
             {
                 /// Retrieve a collection with virtual items.
                 arrVirtualItems = objDataHandler.mLoadKeywords();
-                userControl11.BELVIRELListViewVirtualMode = true;
-                userControl11.BELVIRELListViewVirtualListSize = arrVirtualItems.Length;
+                lvKeywords.BELVIRELListViewVirtualMode = true;
+                lvKeywords.BELVIRELListViewVirtualListSize = arrVirtualItems.Length;
                 bVirtualItemsLoaded = true;
                 mMarkVirtualItem(0);
             }
@@ -467,16 +467,16 @@ namespace BELVIREL
         private void mMarkVirtualItem(int iVirtualItemIndex)
         {
             /// Force the given Item in the Virtual Collection to be selected.
-            userControl11.BELVIRELListViewItemsSelected(iVirtualItemIndex, true);
-            userControl11.BELVIRELListViewSearchText = userControl11.BELVIRELListViewItemsText(iVirtualItemIndex);
+            lvKeywords.BELVIRELListViewItemsSelected(iVirtualItemIndex, true);
+            lvKeywords.BELVIRELListViewSearchText = lvKeywords.BELVIRELListViewItemsText(iVirtualItemIndex);
         }
 
         private void mSearchVirtualItem()
         {
             /// Retrieve string to be searched for.
-            string sSearchWord = userControl11.BELVIRELListViewSearchText;
+            string sSearchWord = lvKeywords.BELVIRELListViewSearchText;
             /// Retrieve Height of the LIstView
-            int iDisplayRectangleHeight = userControl11.BELVIRELListViewDisplayRectangleHeight / 36;
+            int iDisplayRectangleHeight = lvKeywords.BELVIRELListViewDisplayRectangleHeight / 36;
             /// Search for String in all virtual items.
             int iLength = arrVirtualItems.Length;
             for (int i = 0; i < iLength; i++)
@@ -489,12 +489,12 @@ namespace BELVIREL
                     if ((i + iDisplayRectangleHeight < iLength) && (i > iDisplayRectangleHeight))
                     {
                         /// If another Item is available, Scroll down.
-                        userControl11.BELVIRELListViewEnsureVisible(i + iDisplayRectangleHeight);
+                        lvKeywords.BELVIRELListViewEnsureVisible(i + iDisplayRectangleHeight);
                     }
                     else
                     {
                         /// When the End of the list is reached, Scroll up.
-                        userControl11.BELVIRELListViewEnsureVisible(i);
+                        lvKeywords.BELVIRELListViewEnsureVisible(i);
                     }
                     // mHandleVirtualItem loads translations only for an item whose Selected flag
                     // is set.
@@ -551,10 +551,10 @@ namespace BELVIREL
                     /// Save the current Keyword in a variable, so that the string in the RTF Control is not reloaded every time.
                     sCurrentKeyword = sKeyword;
                     // If the List view is activated, the Text in the Search Box can be changed.
-                    if (userControl11.BELVIRELListViewFocused)
+                    if (lvKeywords.BELVIRELListViewFocused)
                     {
                         /// For the Preview. Show the Item which is currently selected in the textbox.
-                        userControl11.BELVIRELListViewSearchText = sKeyword;
+                        lvKeywords.BELVIRELListViewSearchText = sKeyword;
                     }
                 }
 			}
@@ -668,7 +668,7 @@ namespace BELVIREL
             Bitmap[] bitKeywordLanguageFlags = objLanguageHandler.mGetLanguageFlags(Properties.Settings.Default.sCurrentDataObject);            
             string[] arrKeywordLanguageTexts = objLanguageHandler.mGetLanguageTexts(Properties.Settings.Default.sCurrentDataObject);
             // Set picture in button.
-            userControl11.BELVIRELListViewImage = bitDictionaryLanguageFlag;
+            lvKeywords.BELVIRELListViewImage = bitDictionaryLanguageFlag;
             for (int i = 0; i < 9; i++)
             {
                 // Retrieve the keywords from the current form.
@@ -909,7 +909,7 @@ namespace BELVIREL
         private RichTextBox.UserControlRichTextBox rtb4;
         private RichTextBox.UserControlRichTextBox rtb3;
         private RichTextBox.UserControlRichTextBox rtb2;
-        private ListView.UserControlListView userControl11;
+        private ListView.UserControlListView lvKeywords;
         private System.Windows.Forms.ToolStripMenuItem tspmiRegister;
 
         protected override void Dispose(bool disposing)
@@ -927,7 +927,7 @@ namespace BELVIREL
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmBELVIREL));
             this.scMain = new System.Windows.Forms.SplitContainer();
             this.plMain = new System.Windows.Forms.Panel();
-            this.userControl11 = new ListView.UserControlListView();
+            this.lvKeywords = new ListView.UserControlListView();
             this.btnDictionary = new System.Windows.Forms.Button();
             this.cmsDictionary = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.tspmiRefDictionaryEnglish = new System.Windows.Forms.ToolStripMenuItem();
@@ -1031,7 +1031,7 @@ namespace BELVIREL
             // plMain
             // 
             resources.ApplyResources(this.plMain, "plMain");
-            this.plMain.Controls.Add(this.userControl11);
+            this.plMain.Controls.Add(this.lvKeywords);
             this.plMain.Controls.Add(this.btnDictionary);
             this.plMain.Controls.Add(this.tsBELVIREL);
             this.plMain.Controls.Add(this.tbSearch);
@@ -1041,21 +1041,21 @@ namespace BELVIREL
             this.plMain.Name = "plMain";
             this.hpBELVIREL.SetShowHelp(this.plMain, ((bool)(resources.GetObject("plMain.ShowHelp"))));
             // 
-            // userControl11
+            // lvKeywords
             // 
-            resources.ApplyResources(this.userControl11, "userControl11");
-            this.hpBELVIREL.SetHelpKeyword(this.userControl11, resources.GetString("userControl11.HelpKeyword"));
-            this.hpBELVIREL.SetHelpNavigator(this.userControl11, ((System.Windows.Forms.HelpNavigator)(resources.GetObject("userControl11.HelpNavigator"))));
-            this.hpBELVIREL.SetHelpString(this.userControl11, resources.GetString("userControl11.HelpString"));
-            this.userControl11.BELVIRELListViewImage = null;
-            this.userControl11.BELVIRELListViewSearchText = "";
-            this.userControl11.BELVIRELListViewVirtualListSize = 0;
-            this.userControl11.BELVIRELListViewVirtualMode = true;
-            ((System.Windows.Forms.Control)(this.userControl11)).Name = "userControl11";
-            this.hpBELVIREL.SetShowHelp(this.userControl11, ((bool)(resources.GetObject("userControl11.ShowHelp"))));
-            this.userControl11.BELVIRELListviewRetrieveVirtualItem += new System.Windows.Forms.RetrieveVirtualItemEventHandler(this.lvKeywords_RetrieveVirtualItem);
-            this.userControl11.BELVIRELListViewImageMouseClick += new System.Windows.Forms.MouseEventHandler(this.btnDictionary_MouseClick);
-            this.userControl11.BELVIRELListViewSearchTextChanged += new System.EventHandler(this.tbSearch_TextChanged);
+            resources.ApplyResources(this.lvKeywords, "lvKeywords");
+            this.hpBELVIREL.SetHelpKeyword(this.lvKeywords, resources.GetString("lvKeywords.HelpKeyword"));
+            this.hpBELVIREL.SetHelpNavigator(this.lvKeywords, ((System.Windows.Forms.HelpNavigator)(resources.GetObject("lvKeywords.HelpNavigator"))));
+            this.hpBELVIREL.SetHelpString(this.lvKeywords, resources.GetString("lvKeywords.HelpString"));
+            this.lvKeywords.BELVIRELListViewImage = null;
+            this.lvKeywords.BELVIRELListViewSearchText = "";
+            this.lvKeywords.BELVIRELListViewVirtualListSize = 0;
+            this.lvKeywords.BELVIRELListViewVirtualMode = true;
+            ((System.Windows.Forms.Control)(this.lvKeywords)).Name = "lvKeywords";
+            this.hpBELVIREL.SetShowHelp(this.lvKeywords, ((bool)(resources.GetObject("lvKeywords.ShowHelp"))));
+            this.lvKeywords.BELVIRELListviewRetrieveVirtualItem += new System.Windows.Forms.RetrieveVirtualItemEventHandler(this.lvKeywords_RetrieveVirtualItem);
+            this.lvKeywords.BELVIRELListViewImageMouseClick += new System.Windows.Forms.MouseEventHandler(this.btnDictionary_MouseClick);
+            this.lvKeywords.BELVIRELListViewSearchTextChanged += new System.EventHandler(this.tbSearch_TextChanged);
             // 
             // btnDictionary
             // 

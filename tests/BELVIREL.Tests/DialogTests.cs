@@ -64,7 +64,7 @@ namespace BELVIREL.Tests
 
                 frmMain = mStart(false);
                 Assert.True(frmMain.TopMost);
-                Assert.Equal("Apfel", mGet<UserControlListView>(frmMain, "userControl11").BELVIRELListViewItemsText(0));
+                Assert.Equal("Apfel", mGet<UserControlListView>(frmMain, "lvKeywords").BELVIRELListViewItemsText(0));
                 mGet<ToolStripMenuItem>(frmMain, "tspmiDictionaryEnglish").PerformClick();
                 mSettings(frmMain, frmSettings =>
                 {
@@ -74,7 +74,7 @@ namespace BELVIREL.Tests
                 frmMain.Close();
 
                 frmMain = mStart(false);
-                Assert.Equal("apple", mGet<UserControlListView>(frmMain, "userControl11").BELVIRELListViewItemsText(0));
+                Assert.Equal("apple", mGet<UserControlListView>(frmMain, "lvKeywords").BELVIRELListViewItemsText(0));
                 frmMain.Close();
             });
         }
@@ -89,8 +89,8 @@ namespace BELVIREL.Tests
                 Assert.Equal("Datei", mGet<ToolStripSplitButton>(frmMain, "tspbMenue").Text);
                 Assert.Equal("Stichw\u00f6rter:", mGet<ToolStripStatusLabel>(frmMain, "tsslKeywordsInfo").Text);
                 Assert.Equal("12", mGet<ToolStripStatusLabel>(frmMain, "tsslKeywords").Text);
-                Assert.Equal("apple", mGet<UserControlListView>(frmMain, "userControl11").BELVIRELListViewItemsText(0));
-                Assert.NotNull(mGet<UserControlListView>(frmMain, "userControl11").BELVIRELListViewImage);
+                Assert.Equal("apple", mGet<UserControlListView>(frmMain, "lvKeywords").BELVIRELListViewItemsText(0));
+                Assert.NotNull(mGet<UserControlListView>(frmMain, "lvKeywords").BELVIRELListViewImage);
                 Assert.Equal("FRENCH", mGet<RichTextBox.UserControlRichTextBox>(frmMain, "rtb1").RTFBoxHeaderText);
                 Assert.Contains("pomme", mGet<RichTextBox.UserControlRichTextBox>(frmMain, "rtb1").RTFBoxText);
                 Assert.True(mGet<ToolStripMenuItem>(frmMain, "tspmiDictionaryGerman").Available);

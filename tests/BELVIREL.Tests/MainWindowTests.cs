@@ -23,7 +23,7 @@ namespace BELVIREL.Tests
                 frmBELVIREL frmMain = mStart();
                 Assert.True(frmMain.Visible);
                 Assert.Equal("12", mGet<ToolStripStatusLabel>(frmMain, "tsslKeywords").Text);
-                Assert.Equal("apple", mGet<UserControlListView>(frmMain, "userControl11").BELVIRELListViewSearchText);
+                Assert.Equal("apple", mGet<UserControlListView>(frmMain, "lvKeywords").BELVIRELListViewSearchText);
                 Assert.Equal("FRENCH", mBox(frmMain, 1).RTFBoxHeaderText);
                 Assert.Equal("VERB", mBox(frmMain, 9).RTFBoxHeaderText);
                 Assert.NotNull(mBox(frmMain, 1).RTFBoxHeaderImage);
@@ -75,7 +75,7 @@ namespace BELVIREL.Tests
             mRun(() =>
             {
                 frmBELVIREL frmMain = mStart();
-                UserControlListView objList = mGet<UserControlListView>(frmMain, "userControl11");
+                UserControlListView objList = mGet<UserControlListView>(frmMain, "lvKeywords");
                 objList.BELVIRELListViewItemsSelected(8, true);
                 mPump(500);
                 Assert.Equal("2", mGet<string>(frmMain, "sCurrentDataFile"));
@@ -98,7 +98,7 @@ namespace BELVIREL.Tests
                 mGet<ToolStripMenuItem>(frmMain, "tspmiDictionaryGerman").PerformClick();
                 mPump(500);
                 Assert.Equal("ENGLISCH", mBox(frmMain, 1).RTFBoxHeaderText);
-                Assert.Equal("Apfel", mGet<UserControlListView>(frmMain, "userControl11").BELVIRELListViewItemsText(0));
+                Assert.Equal("Apfel", mGet<UserControlListView>(frmMain, "lvKeywords").BELVIRELListViewItemsText(0));
                 Assert.Contains("apple", mBox(frmMain, 1).RTFBoxText);
                 Assert.Equal("12", mGet<ToolStripStatusLabel>(frmMain, "tsslKeywords").Text);
                 Assert.Equal("Ger", Properties.Settings.Default.sLastDataObject);
