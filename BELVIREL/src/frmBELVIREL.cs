@@ -1051,7 +1051,7 @@ namespace BELVIREL
             this.lvKeywords.BELVIRELListViewSearchText = "";
             this.lvKeywords.BELVIRELListViewVirtualListSize = 0;
             this.lvKeywords.BELVIRELListViewVirtualMode = true;
-            ((System.Windows.Forms.Control)(this.lvKeywords)).Name = "lvKeywords";
+            this.lvKeywords.Name = "lvKeywords";
             this.hpBELVIREL.SetShowHelp(this.lvKeywords, ((bool)(resources.GetObject("lvKeywords.ShowHelp"))));
             this.lvKeywords.BELVIRELListviewRetrieveVirtualItem += new System.Windows.Forms.RetrieveVirtualItemEventHandler(this.lvKeywords_RetrieveVirtualItem);
             this.lvKeywords.BELVIRELListViewImageMouseClick += new System.Windows.Forms.MouseEventHandler(this.btnDictionary_MouseClick);
@@ -1363,12 +1363,12 @@ namespace BELVIREL
             // rtb3
             // 
             resources.ApplyResources(this.rtb3, "rtb3");
-            ((System.Windows.Forms.Control)(this.rtb3)).BackColor = System.Drawing.Color.Transparent;
-            ((System.Windows.Forms.Control)(this.rtb3)).ForeColor = System.Drawing.SystemColors.Window;
+            this.rtb3.BackColor = System.Drawing.Color.Transparent;
+            this.rtb3.ForeColor = System.Drawing.SystemColors.Window;
             this.hpBELVIREL.SetHelpKeyword(this.rtb3, resources.GetString("rtb3.HelpKeyword"));
             this.hpBELVIREL.SetHelpNavigator(this.rtb3, ((System.Windows.Forms.HelpNavigator)(resources.GetObject("rtb3.HelpNavigator"))));
             this.hpBELVIREL.SetHelpString(this.rtb3, resources.GetString("rtb3.HelpString"));
-            ((System.Windows.Forms.Control)(this.rtb3)).Name = "rtb3";
+            this.rtb3.Name = "rtb3";
             this.rtb3.RTFBoxHeaderImage = null;
             this.rtb3.RTFBoxHeaderText = "";
             this.rtb3.RTFBoxRTF = "{\\rtf1\\ansi\\ansicpg1252\\deff0\\deflang1031{\\fonttbl{\\f0\\fnil\\fcharset0 Microsoft Sans Serif;}}\r\n\\viewkind4\\uc1\\pard\\f0\\fs17\\par\r\n}\r\n";
@@ -1379,12 +1379,12 @@ namespace BELVIREL
             // rtb2
             // 
             resources.ApplyResources(this.rtb2, "rtb2");
-            ((System.Windows.Forms.Control)(this.rtb2)).BackColor = System.Drawing.Color.Transparent;
-            ((System.Windows.Forms.Control)(this.rtb2)).ForeColor = System.Drawing.SystemColors.Window;
+            this.rtb2.BackColor = System.Drawing.Color.Transparent;
+            this.rtb2.ForeColor = System.Drawing.SystemColors.Window;
             this.hpBELVIREL.SetHelpKeyword(this.rtb2, resources.GetString("rtb2.HelpKeyword"));
             this.hpBELVIREL.SetHelpNavigator(this.rtb2, ((System.Windows.Forms.HelpNavigator)(resources.GetObject("rtb2.HelpNavigator"))));
             this.hpBELVIREL.SetHelpString(this.rtb2, resources.GetString("rtb2.HelpString"));
-            ((System.Windows.Forms.Control)(this.rtb2)).Name = "rtb2";
+            this.rtb2.Name = "rtb2";
             this.rtb2.RTFBoxHeaderImage = null;
             this.rtb2.RTFBoxHeaderText = "";
             this.rtb2.RTFBoxRTF = "{\\rtf1\\ansi\\ansicpg1252\\deff0\\deflang1031{\\fonttbl{\\f0\\fnil\\fcharset0 Microsoft Sans Serif;}}\r\n\\viewkind4\\uc1\\pard\\f0\\fs17\\par\r\n}\r\n";
@@ -1395,12 +1395,12 @@ namespace BELVIREL
             // rtb1
             // 
             resources.ApplyResources(this.rtb1, "rtb1");
-            ((System.Windows.Forms.Control)(this.rtb1)).BackColor = System.Drawing.Color.Transparent;
-            ((System.Windows.Forms.Control)(this.rtb1)).ForeColor = System.Drawing.SystemColors.Window;
+            this.rtb1.BackColor = System.Drawing.Color.Transparent;
+            this.rtb1.ForeColor = System.Drawing.SystemColors.Window;
             this.hpBELVIREL.SetHelpKeyword(this.rtb1, resources.GetString("rtb1.HelpKeyword"));
             this.hpBELVIREL.SetHelpNavigator(this.rtb1, ((System.Windows.Forms.HelpNavigator)(resources.GetObject("rtb1.HelpNavigator"))));
             this.hpBELVIREL.SetHelpString(this.rtb1, resources.GetString("rtb1.HelpString"));
-            ((System.Windows.Forms.Control)(this.rtb1)).Name = "rtb1";
+            this.rtb1.Name = "rtb1";
             this.rtb1.RTFBoxHeaderImage = null;
             this.rtb1.RTFBoxHeaderText = "";
             this.rtb1.RTFBoxRTF = "{\\rtf1\\ansi\\ansicpg1252\\deff0\\deflang1031{\\fonttbl{\\f0\\fnil\\fcharset0 Microsoft Sans Serif;}}\r\n\\viewkind4\\uc1\\pard\\f0\\fs17\\par\r\n}\r\n";
@@ -1411,12 +1411,12 @@ namespace BELVIREL
             // rtb9
             // 
             resources.ApplyResources(this.rtb9, "rtb9");
-            ((System.Windows.Forms.Control)(this.rtb9)).BackColor = System.Drawing.Color.Transparent;
-            ((System.Windows.Forms.Control)(this.rtb9)).ForeColor = System.Drawing.SystemColors.Window;
+            this.rtb9.BackColor = System.Drawing.Color.Transparent;
+            this.rtb9.ForeColor = System.Drawing.SystemColors.Window;
             this.hpBELVIREL.SetHelpKeyword(this.rtb9, resources.GetString("rtb9.HelpKeyword"));
             this.hpBELVIREL.SetHelpNavigator(this.rtb9, ((System.Windows.Forms.HelpNavigator)(resources.GetObject("rtb9.HelpNavigator"))));
             this.hpBELVIREL.SetHelpString(this.rtb9, resources.GetString("rtb9.HelpString"));
-            ((System.Windows.Forms.Control)(this.rtb9)).Name = "rtb9";
+            this.rtb9.Name = "rtb9";
             this.rtb9.RTFBoxHeaderImage = null;
             this.rtb9.RTFBoxHeaderText = "";
             this.rtb9.RTFBoxRTF = "{\\rtf1\\ansi\\ansicpg1252\\deff0\\deflang1031{\\fonttbl{\\f0\\fnil\\fcharset0 Microsoft Sans Serif;}}\r\n\\viewkind4\\uc1\\pard\\f0\\fs17\\par\r\n}\r\n";
@@ -1427,12 +1427,12 @@ namespace BELVIREL
             // rtb8
             // 
             resources.ApplyResources(this.rtb8, "rtb8");
-            ((System.Windows.Forms.Control)(this.rtb8)).BackColor = System.Drawing.Color.Transparent;
-            ((System.Windows.Forms.Control)(this.rtb8)).ForeColor = System.Drawing.SystemColors.Window;
+            this.rtb8.BackColor = System.Drawing.Color.Transparent;
+            this.rtb8.ForeColor = System.Drawing.SystemColors.Window;
             this.hpBELVIREL.SetHelpKeyword(this.rtb8, resources.GetString("rtb8.HelpKeyword"));
             this.hpBELVIREL.SetHelpNavigator(this.rtb8, ((System.Windows.Forms.HelpNavigator)(resources.GetObject("rtb8.HelpNavigator"))));
             this.hpBELVIREL.SetHelpString(this.rtb8, resources.GetString("rtb8.HelpString"));
-            ((System.Windows.Forms.Control)(this.rtb8)).Name = "rtb8";
+            this.rtb8.Name = "rtb8";
             this.rtb8.RTFBoxHeaderImage = null;
             this.rtb8.RTFBoxHeaderText = "";
             this.rtb8.RTFBoxRTF = "{\\rtf1\\ansi\\ansicpg1252\\deff0\\deflang1031{\\fonttbl{\\f0\\fnil\\fcharset0 Microsoft Sans Serif;}}\r\n\\viewkind4\\uc1\\pard\\f0\\fs17\\par\r\n}\r\n";
@@ -1443,12 +1443,12 @@ namespace BELVIREL
             // rtb7
             // 
             resources.ApplyResources(this.rtb7, "rtb7");
-            ((System.Windows.Forms.Control)(this.rtb7)).BackColor = System.Drawing.Color.Transparent;
-            ((System.Windows.Forms.Control)(this.rtb7)).ForeColor = System.Drawing.SystemColors.Window;
+            this.rtb7.BackColor = System.Drawing.Color.Transparent;
+            this.rtb7.ForeColor = System.Drawing.SystemColors.Window;
             this.hpBELVIREL.SetHelpKeyword(this.rtb7, resources.GetString("rtb7.HelpKeyword"));
             this.hpBELVIREL.SetHelpNavigator(this.rtb7, ((System.Windows.Forms.HelpNavigator)(resources.GetObject("rtb7.HelpNavigator"))));
             this.hpBELVIREL.SetHelpString(this.rtb7, resources.GetString("rtb7.HelpString"));
-            ((System.Windows.Forms.Control)(this.rtb7)).Name = "rtb7";
+            this.rtb7.Name = "rtb7";
             this.rtb7.RTFBoxHeaderImage = null;
             this.rtb7.RTFBoxHeaderText = "";
             this.rtb7.RTFBoxRTF = "{\\rtf1\\ansi\\ansicpg1252\\deff0\\deflang1031{\\fonttbl{\\f0\\fnil\\fcharset0 Microsoft Sans Serif;}}\r\n\\viewkind4\\uc1\\pard\\f0\\fs17\\par\r\n}\r\n";
@@ -1459,12 +1459,12 @@ namespace BELVIREL
             // rtb6
             // 
             resources.ApplyResources(this.rtb6, "rtb6");
-            ((System.Windows.Forms.Control)(this.rtb6)).BackColor = System.Drawing.Color.Transparent;
-            ((System.Windows.Forms.Control)(this.rtb6)).ForeColor = System.Drawing.SystemColors.Window;
+            this.rtb6.BackColor = System.Drawing.Color.Transparent;
+            this.rtb6.ForeColor = System.Drawing.SystemColors.Window;
             this.hpBELVIREL.SetHelpKeyword(this.rtb6, resources.GetString("rtb6.HelpKeyword"));
             this.hpBELVIREL.SetHelpNavigator(this.rtb6, ((System.Windows.Forms.HelpNavigator)(resources.GetObject("rtb6.HelpNavigator"))));
             this.hpBELVIREL.SetHelpString(this.rtb6, resources.GetString("rtb6.HelpString"));
-            ((System.Windows.Forms.Control)(this.rtb6)).Name = "rtb6";
+            this.rtb6.Name = "rtb6";
             this.rtb6.RTFBoxHeaderImage = null;
             this.rtb6.RTFBoxHeaderText = "";
             this.rtb6.RTFBoxRTF = "{\\rtf1\\ansi\\ansicpg1252\\deff0\\deflang1031{\\fonttbl{\\f0\\fnil\\fcharset0 Microsoft Sans Serif;}}\r\n\\viewkind4\\uc1\\pard\\f0\\fs17\\par\r\n}\r\n";
@@ -1475,12 +1475,12 @@ namespace BELVIREL
             // rtb5
             // 
             resources.ApplyResources(this.rtb5, "rtb5");
-            ((System.Windows.Forms.Control)(this.rtb5)).BackColor = System.Drawing.Color.Transparent;
-            ((System.Windows.Forms.Control)(this.rtb5)).ForeColor = System.Drawing.SystemColors.Window;
+            this.rtb5.BackColor = System.Drawing.Color.Transparent;
+            this.rtb5.ForeColor = System.Drawing.SystemColors.Window;
             this.hpBELVIREL.SetHelpKeyword(this.rtb5, resources.GetString("rtb5.HelpKeyword"));
             this.hpBELVIREL.SetHelpNavigator(this.rtb5, ((System.Windows.Forms.HelpNavigator)(resources.GetObject("rtb5.HelpNavigator"))));
             this.hpBELVIREL.SetHelpString(this.rtb5, resources.GetString("rtb5.HelpString"));
-            ((System.Windows.Forms.Control)(this.rtb5)).Name = "rtb5";
+            this.rtb5.Name = "rtb5";
             this.rtb5.RTFBoxHeaderImage = null;
             this.rtb5.RTFBoxHeaderText = "";
             this.rtb5.RTFBoxRTF = "{\\rtf1\\ansi\\ansicpg1252\\deff0\\deflang1031{\\fonttbl{\\f0\\fnil\\fcharset0 Microsoft Sans Serif;}}\r\n\\viewkind4\\uc1\\pard\\f0\\fs17\\par\r\n}\r\n";
@@ -1491,12 +1491,12 @@ namespace BELVIREL
             // rtb4
             // 
             resources.ApplyResources(this.rtb4, "rtb4");
-            ((System.Windows.Forms.Control)(this.rtb4)).BackColor = System.Drawing.Color.Transparent;
-            ((System.Windows.Forms.Control)(this.rtb4)).ForeColor = System.Drawing.SystemColors.Window;
+            this.rtb4.BackColor = System.Drawing.Color.Transparent;
+            this.rtb4.ForeColor = System.Drawing.SystemColors.Window;
             this.hpBELVIREL.SetHelpKeyword(this.rtb4, resources.GetString("rtb4.HelpKeyword"));
             this.hpBELVIREL.SetHelpNavigator(this.rtb4, ((System.Windows.Forms.HelpNavigator)(resources.GetObject("rtb4.HelpNavigator"))));
             this.hpBELVIREL.SetHelpString(this.rtb4, resources.GetString("rtb4.HelpString"));
-            ((System.Windows.Forms.Control)(this.rtb4)).Name = "rtb4";
+            this.rtb4.Name = "rtb4";
             this.rtb4.RTFBoxHeaderImage = null;
             this.rtb4.RTFBoxHeaderText = "";
             this.rtb4.RTFBoxRTF = "{\\rtf1\\ansi\\ansicpg1252\\deff0\\deflang1031{\\fonttbl{\\f0\\fnil\\fcharset0 Microsoft Sans Serif;}}\r\n\\viewkind4\\uc1\\pard\\f0\\fs17\\par\r\n}\r\n";
