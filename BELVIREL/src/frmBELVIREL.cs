@@ -534,7 +534,7 @@ namespace BELVIREL
                     // The Strings in the RTF Controls stand for different languages.
                     List<string> arrKeywordStrings = objDataHandler.mLoadKeyword(sKeyword);
 					// Fill RTF Controls with text from the XML data file.
-                    for (int i = 0; i < 9; i++)
+                    for (int i = 0; i < listKeywordFields.Length; i++)
                     {
                         // Retrieve the keywords from the current form.
                         RichTextBox.UserControlRichTextBox rtbText = scMain.Panel2.Controls[listKeywordFields[i]] as RichTextBox.UserControlRichTextBox;
@@ -649,8 +649,8 @@ namespace BELVIREL
         {
             // Decrease is enabled only above 17 and increase only below 19, so menu clicks keep
             // the size between 17 and 19 (8.5 to 9.5 pt).
-            tspmiDecreaseFontSize.Enabled = (iCurrentRTFFontSize > 17) ? true : false;
-            tspmiIncreaseFontSize.Enabled = (iCurrentRTFFontSize < 19) ? true : false;
+            tspmiDecreaseFontSize.Enabled = iCurrentRTFFontSize > iStandardRTFFontSize;
+            tspmiIncreaseFontSize.Enabled = iCurrentRTFFontSize < 19;
         }
         #endregion
         #endregion
@@ -669,7 +669,7 @@ namespace BELVIREL
             string[] arrKeywordLanguageTexts = objLanguageHandler.mGetLanguageTexts(Properties.Settings.Default.sCurrentDataObject);
             // Set picture in button.
             lvKeywords.BELVIRELListViewImage = bitDictionaryLanguageFlag;
-            for (int i = 0; i < 9; i++)
+            for (int i = 0; i < listKeywordFields.Length; i++)
             {
                 // Retrieve the keywords from the current form.
                 RichTextBox.UserControlRichTextBox rtbText =scMain.Panel2.Controls[listKeywordFields[i]] as RichTextBox.UserControlRichTextBox;
