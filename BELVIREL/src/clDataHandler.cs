@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
@@ -105,8 +104,6 @@ namespace BELVIREL
         /// </summary>
         internal string mFormatTranslation(int j, string sTranslation)
         {
-            Stopwatch objStopwatch = new Stopwatch();
-            objStopwatch.Start();
             string[] arrWords = sTranslation.Split(':');
             if (arrWords.Length < 2)
             {
@@ -122,7 +119,6 @@ namespace BELVIREL
             }
             string strDenotation = mFormatDenotation(arrWords[0], false);
             string strEntrys = mFormatEntrys(arrWords[1]);
-            objStopwatch.Stop();
             return @"\n\cf1\b\i " + (j + 1) + @". \b0\i0\cf0" + strDenotation +
                 ":" + strEntrys + @"\par";
         }
