@@ -21,8 +21,8 @@ namespace objDataCrypter
             // The decryptor comes first, so that a key it refuses leaves no file open.
             ICryptoTransform ictDecryptor = cspCryptString.CreateDecryptor(arrKey, arrIV);
             FileStream fsCryptedInput = File.Open(sFile, FileMode.Open);
-            CryptoStream crcGetData = new CryptoStream(fsCryptedInput, ictDecryptor, CryptoStreamMode.Read);
-            StreamReader strrReadData = new StreamReader(crcGetData);
+            CryptoStream cscGetData = new CryptoStream(fsCryptedInput, ictDecryptor, CryptoStreamMode.Read);
+            StreamReader strrReadData = new StreamReader(cscGetData);
             StringBuilder strbldOutputData = new StringBuilder();
             
             // If reading or decryption fails, the error reaches the caller once the streams are
@@ -37,7 +37,7 @@ namespace objDataCrypter
                 // Streams are closed innermost first, so the reader and decryptor are released
                 // before the file handle.
                 strrReadData.Close();
-                crcGetData.Close();
+                cscGetData.Close();
                 fsCryptedInput.Close();
             }
 
