@@ -146,7 +146,7 @@ namespace BELVIREL
 
             if (!object.Equals(bForeground, BELVIREL.Properties.Settings.Default.bProgramInForeground))
             {
-                BELVIREL.Properties.Settings.Default.bProgramInForeground = this.cbProgramInForeground.Checked;
+                BELVIREL.Properties.Settings.Default.bProgramInForeground = bForeground;
             }
 
             string sStartDataObject = this.cbDictionaryStart.Text;
